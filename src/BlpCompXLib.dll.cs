@@ -92,7 +92,7 @@ namespace AxBlpCompXLib
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ScreenShot", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return ((System.Drawing.Image)(System.Windows.Forms.AxHost.GetPictureFromIPicture(this.ocx.ScreenShot)));
+                return System.Windows.Forms.AxHost.GetPictureFromIPicture(this.ocx.ScreenShot);
             }
             set
             {
