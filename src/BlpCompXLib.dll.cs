@@ -332,9 +332,7 @@ namespace AxBlpCompXLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetProperty", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object argOut_value;
-            argOut_value = this.ocx.GetProperty(name);
-            return argOut_value;
+            return this.ocx.GetProperty(name);
             
         }
         
@@ -354,9 +352,7 @@ namespace AxBlpCompXLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("InvokeMethod", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int argOut_cookie;
-            argOut_cookie = this.ocx.InvokeMethod(name, arguments);
-            return argOut_cookie;
+            return this.ocx.InvokeMethod(name, arguments);
             
         }
         
@@ -406,9 +402,7 @@ namespace AxBlpCompXLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsComponentCreated", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int argOut__RetVal;
-            argOut__RetVal = this.ocx.IsComponentCreated();
-            return argOut__RetVal;
+            return this.ocx.IsComponentCreated();
             
         }
         
@@ -548,38 +542,32 @@ namespace AxBlpCompXLib
         
         public virtual void ComponentCreated()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnComponentCreated(parent, e);
+            this.parent.RaiseOnComponentCreated(parent, new System.EventArgs());
         }
         
         public virtual void SignalEmitted(string name, object arguments)
         {
-            _IBlpCompCtrlEvents_SignalEmittedEvent e = new _IBlpCompCtrlEvents_SignalEmittedEvent(name, arguments);
-            this.parent.RaiseOnSignalEmitted(parent, e);
+            this.parent.RaiseOnSignalEmitted(parent, new _IBlpCompCtrlEvents_SignalEmittedEvent(name, arguments));
         }
         
         public virtual void MethodInvoked(string name, object returnValue, int cookie)
         {
-            _IBlpCompCtrlEvents_MethodInvokedEvent e = new _IBlpCompCtrlEvents_MethodInvokedEvent(name, returnValue, cookie);
-            this.parent.RaiseOnMethodInvoked(parent, e);
+            this.parent.RaiseOnMethodInvoked(parent, new _IBlpCompCtrlEvents_MethodInvokedEvent(name, returnValue, cookie));
         }
         
         public virtual void DeleteComponent()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnDeleteComponent(parent, e);
+            this.parent.RaiseOnDeleteComponent(parent, new System.EventArgs());
         }
         
         public virtual void PropertiesPulled()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnPropertiesPulled(parent, e);
+            this.parent.RaiseOnPropertiesPulled(parent, new System.EventArgs());
         }
         
         public virtual void PropertiesPushed()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnPropertiesPushed(parent, e);
+            this.parent.RaiseOnPropertiesPushed(parent, new System.EventArgs());
         }
     }
     public delegate void _IBlpCompCtrlEvents_MethodInvokedEventHandler(object sender, _IBlpCompCtrlEvents_MethodInvokedEvent e);
